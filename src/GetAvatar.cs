@@ -22,14 +22,21 @@ namespace MultipleWeChat
                     String str = "";
                     // Only the text before the first comma of each group entry is used, as the
                     // account folder name.
-                    StreamReader sr = new StreamReader(configpath + CNR.USER_GROUP[i].ToString().Split(',')[0] + "\\config\\AccInfo.dat", Encoding.UTF8);
-                    String line;
-                    while ((line = sr.ReadLine()) != null)
+                    // A missing or unreadable info file gives an empty avatar part, as a file with no URL does.
+                    try
                     {
-                        str += line.ToString();
+                        StreamReader sr = new StreamReader(configpath + CNR.USER_GROUP[i].ToString().Split(',')[0] + "\\config\\AccInfo.dat", Encoding.UTF8);
+                        String line;
+                        while ((line = sr.ReadLine()) != null)
+                        {
+                            str += line.ToString();
+                        }
+                        sr.Close();
+                        sr.Dispose();
                     }
-                    sr.Close();
-                    sr.Dispose();
+                    catch
+                    {
+                    }
                     Regex regex = new Regex(@"((https|http|ftp|rtsp|mms)?:\/\/)[a-zA-Z0-9./_]+/[0-9]{1,3}");
                     Match m = regex.Match(str);
                     // Each record is "avatar,folder|", so two accounts give "a1,f1|a2,f2|"; with

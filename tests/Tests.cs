@@ -45,8 +45,8 @@ namespace MultipleWeChat
             CNR.USER_GROUP.Add("wxid_b");
             CNR.USER_GROUP.Add("wxid_c,Carol");
             Assert.Equal("a1,wxid_a|b2,wxid_b|,wxid_c|", GetAvatar.getAvatar());
-            CNR.USER_GROUP.Add("wxid_d");
-            Assert.Equal("", GetAvatar.getAvatar());
+            CNR.USER_GROUP.Insert(1, "wxid_d");
+            Assert.Equal("a1,wxid_a|,wxid_d|b2,wxid_b|,wxid_c|", GetAvatar.getAvatar());
         }
     }
 }
