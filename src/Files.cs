@@ -31,10 +31,10 @@ namespace MultipleWeChat
             }
             // Subfolders are searched only after this folder's own files, and the first match
             // found wins.
-            DirectoryInfo[] di1 = di.GetDirectories();
-            for (int i = 0; i < di1.Length; i++)
+            DirectoryInfo[] subfolders = di.GetDirectories();
+            for (int i = 0; i < subfolders.Length; i++)
             {
-                String found = FindFile(di1[i]);
+                String found = FindFile(subfolders[i]);
                 if (found != "")
                     return found;
             }
