@@ -29,7 +29,7 @@ namespace MultipleWeChat
                         String line;
                         while ((line = sr.ReadLine()) != null)
                         {
-                            str += line.ToString();
+                            str += line;
                         }
                         sr.Close();
                         sr.Dispose();
